@@ -1,0 +1,27 @@
+using UnityEngine;
+
+// Token: 0x0200000F RID: 15
+public class CheckpointCollision : MonoBehaviour
+{
+	// Token: 0x06000035 RID: 53 RVA: 0x00002F84 File Offset: 0x00001184
+	private void OnTriggerEnter2D(Collider2D other)
+	{
+		bool flag = other.gameObject.tag == "Checkpoint";
+		if (flag)
+		{
+			bool flag2 = this.GetComponent<Rigidbody2D>().velocity.x > 0f;
+			if (flag2)
+			{
+				this.speed = 1;
+			}
+			else
+			{
+				this.speed = -1;
+			}
+			Debug.Log("Checkpoint " + this.speed.ToString());
+		}
+	}
+
+	// Token: 0x04000037 RID: 55
+	private int speed;
+}

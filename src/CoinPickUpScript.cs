@@ -1,0 +1,63 @@
+using System;
+using UnityEngine;
+
+// Token: 0x02000010 RID: 16
+public class CoinPickUpScript : MonoBehaviour
+{
+	// Token: 0x06000037 RID: 55 RVA: 0x00002FF8 File Offset: 0x000011F8
+	private void OnTriggerEnter2D(Collider2D other)
+	{
+		string tag = other.tag;
+		bool flag = tag == "Coin50";
+		if (flag)
+		{
+			this.AddAndDestroy(other, 50);
+		}
+		else
+		{
+			bool flag2 = tag == "Coin100";
+			if (flag2)
+			{
+				this.AddAndDestroy(other, 100);
+			}
+			else
+			{
+				bool flag3 = tag == "Coin200";
+				if (flag3)
+				{
+					this.AddAndDestroy(other, 200);
+				}
+				else
+				{
+					bool flag4 = tag == "Coin500";
+					if (flag4)
+					{
+						this.AddAndDestroy(other, 500);
+					}
+					else
+					{
+						bool flag5 = tag == "SneakyCoin";
+						if (flag5)
+						{
+							this.AddAndDestroy(other, 1000000);
+						}
+					}
+				}
+			}
+		}
+	}
+
+	// Token: 0x06000038 RID: 56 RVA: 0x000030A4 File Offset: 0x000012A4
+	private void AddAndDestroy(Collider2D coin, int amount)
+	{
+		ButtonsController.money += amount;
+		coin.gameObject.GetComponent<Collider2D>().enabled = false;
+		coin.gameObject.GetComponent<Emition>().Emit();
+		coin.gameObject.GetComponent<DestroySprites>().DestroyCoin();
+		UnityEngine.Object.Destroy(coin.gameObject, 1f);
+		this.coinSound.Play();
+	}
+
+	// Token: 0x04000039 RID: 57
+	public AudioSource coinSound;
+}

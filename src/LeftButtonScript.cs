@@ -1,0 +1,32 @@
+using UnityEngine;
+
+// Token: 0x02000027 RID: 39
+public class LeftButtonScript : MonoBehaviour
+{
+	// Token: 0x06000084 RID: 132 RVA: 0x00005730 File Offset: 0x00003930
+	private void OnPress(bool isDown)
+	{
+		bool flag = isDown;
+		if (flag)
+		{
+			this.Blocker.SetActive(true);
+		}
+		else
+		{
+			this.Blocker.SetActive(false);
+		}
+		bool flag2 = this.Car == null;
+		if (flag2)
+		{
+			this.Car = GameObject.FindGameObjectWithTag("MoveScriptGameObject");
+		}
+		this.Car.SendMessage("MoveLeft", isDown);
+		this.Car.SendMessage("ChangeAxisH", -1);
+	}
+
+	// Token: 0x0400007F RID: 127
+	private GameObject Car;
+
+	// Token: 0x04000080 RID: 128
+	public GameObject Blocker;
+}

@@ -1,0 +1,9 @@
+using System;
+
+[Serializable]
+public class OffSetSettings
+{
+	public float x;
+
+	public float y;
+}

@@ -16,8 +16,8 @@ public class BackGroundGeneration : MonoBehaviour
 			for(int j=0; j<copies[i]; j++)
 			{
 				GameObject clone; // клонируем объект
-				// Copy j sits width[i]*j to the right, so copy 0 overlaps the original.
-				clone = (GameObject)Instantiate(Picture[i], new Vector3(Picture[i].transform.position.x+width[i]*j,Picture[i].transform.position.y,Picture[i].transform.position.z), Quaternion.identity);
+				// Copy j sits width[i]*(j+1) to the right, so each copy extends the original.
+				clone = (GameObject)Instantiate(Picture[i], new Vector3(Picture[i].transform.position.x+width[i]*(j+1),Picture[i].transform.position.y,Picture[i].transform.position.z), Quaternion.identity);
 				clone.transform.parent = Parent[i];	// помешаем клон в родителя	
 			}
 		}

@@ -15,23 +15,16 @@ public class CarDemoTests
 
 	GameObject[] wheels;
 
-	static GameObject Child(GameObject parent, string name)
-	{
-		GameObject child = new GameObject(name);
-		child.transform.parent = parent.transform;
-		return child;
-	}
-
 	// The 3D demo's scene: the car with Move and its engine sound, its body, wheels and the Gui.
 	void Build()
 	{
 		this.car = new GameObject("Car");
-		this.body = Child(this.car, "Body");
+		this.body = Game.Child(this.car, "Body");
 		this.body.AddComponent<Rigidbody>();
 		this.body.AddComponent<CheckForGameOver>().TimeToGameOver = 0.1f;
-		Child(this.car, "CoM").transform.localPosition = new Vector3(0f, -0.5f, 0f);
-		this.ensemble = Child(this.car, "Ensemble");
-		this.wheels = new GameObject[] { Child(this.car, "WheelFront"), Child(this.car, "WheelBack") };
+		Game.Child(this.car, "CoM").transform.localPosition = new Vector3(0f, -0.5f, 0f);
+		this.ensemble = Game.Child(this.car, "Ensemble");
+		this.wheels = new GameObject[] { Game.Child(this.car, "WheelFront"), Game.Child(this.car, "WheelBack") };
 		foreach (GameObject wheel in this.wheels)
 		{
 			wheel.AddComponent<Rigidbody>();

@@ -90,7 +90,7 @@ namespace UnityEngine
 			foreach (FieldInfo field in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.Public))
 			{
 				Type type = field.FieldType;
-				if (field.GetValue(component) == null && (type.IsArray || (type.IsClass && (type.Attributes & TypeAttributes.Serializable) != 0 && type != typeof(string) && !typeof(Object).IsAssignableFrom(type))))
+				if (field.GetValue(component) == null && (type.IsArray || (type.IsClass && type.IsDefined(typeof(SerializableAttribute), false) && type != typeof(string) && !typeof(Object).IsAssignableFrom(type))))
 				{
 					field.SetValue(component, type.IsArray ? Array.CreateInstance(type.GetElementType(), 0) : Activator.CreateInstance(type));
 				}

@@ -278,9 +278,10 @@ public static class Game
 		Meet("Coin500");
 		Meet("NOS");
 		Host.Frame();
-		Say("NOS: flames " + GameObject.Find("Body2D").GetComponent<BoostScript>().flames.activeInHierarchy + ", max speed " + GameObject.Find("Body2D").GetComponent<BoostScript>().car.GetComponent<Move2D>().MaxSpeed);
+		BoostScript boost = GameObject.Find("Body2D").GetComponent<BoostScript>();
+		Say("NOS: flames " + boost.flames.activeInHierarchy + ", max speed " + boost.car.GetComponent<Move2D>().MaxSpeed);
 		Host.Frame(160);
-		Say("Boost over: flames " + GameObject.Find("Body2D").GetComponent<BoostScript>().flames.activeInHierarchy + ", max speed " + GameObject.Find("Body2D").GetComponent<BoostScript>().car.GetComponent<Move2D>().MaxSpeed);
+		Say("Boost over: flames " + boost.flames.activeInHierarchy + ", max speed " + boost.car.GetComponent<Move2D>().MaxSpeed);
 		Meet("Checkpoint");
 		Meet("Finish");
 		Host.Frame(110);

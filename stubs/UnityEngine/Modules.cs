@@ -115,13 +115,11 @@ namespace UnityEngine
 
 		public Vector2 centerOfMass;
 
-		public bool freezeRotation;
-
 		public bool fixedAngle;
 
 		public void AddTorque(float torque)
 		{
-			if (!this.freezeRotation && !this.fixedAngle)
+			if (!this.fixedAngle)
 			{
 				this.angularVelocity += torque;
 			}

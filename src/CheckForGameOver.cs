@@ -26,4 +26,9 @@ public class CheckForGameOver : MonoBehaviour
 			Debug.Log("GameOver!");
 		}
 	}
+
+	public virtual void OnCollisionExit(Collision collision)
+	{
+		this.CollisionDuration = 0f;
+	}
 }

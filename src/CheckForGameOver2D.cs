@@ -29,4 +29,9 @@ public class CheckForGameOver2D : MonoBehaviour
 			this.CollisionDuration = 0f;
 		}
 	}
+
+	public virtual void OnCollisionExit2D(Collision2D collision)
+	{
+		this.CollisionDuration = 0f;
+	}
 }

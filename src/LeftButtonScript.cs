@@ -21,7 +21,7 @@ public class LeftButtonScript : MonoBehaviour
 			this.Car = GameObject.FindGameObjectWithTag("MoveScriptGameObject");
 		}
 		this.Car.SendMessage("MoveLeft", isDown);
-		this.Car.SendMessage("ChangeAxisH", -1);
+		this.Car.SendMessage("ChangeAxisH", -1f);
 	}
 
 	// Token: 0x0400007F RID: 127

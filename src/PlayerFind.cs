@@ -36,6 +36,7 @@ public class PlayerFind : MonoBehaviour {
 		}
 		else {
 			GetComponent<Camera>().orthographicSize = distance;
+			OffSet = new Vector3(offSetSettings.x, offSetSettings.y, 0);
 		}
 
 		GetComponent<Transform> ().position = Obj.transform.position - transform.forward * distance + OffSet;

@@ -22,6 +22,6 @@ public class RightButtonScript : MonoBehaviour {
 		} 
 
 		Car.SendMessage("MoveRight",isDown);
-		Car.SendMessage("ChangeAxisH",1);
+		Car.SendMessage("ChangeAxisH",1f);
 	}
 }

@@ -84,9 +84,9 @@ public class CarDemoTests
 		Host.pointer = null;
 
 		GameObject oldBody = this.body;
-		for (int i = 0; i < 4; i++)
+		for (int i = 0; i < 8; i++)
 		{
-			oldBody.SendMessage("OnCollisionStay", new Collision());
+			oldBody.SendMessage(i == 4 ? "OnCollisionExit" : "OnCollisionStay", new Collision());
 			Host.Frame();
 		}
 		Assert.True(oldBody != null);

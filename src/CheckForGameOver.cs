@@ -18,8 +18,7 @@ public class CheckForGameOver : MonoBehaviour
 	public virtual void OnCollisionStay(Collision collision)
 	{
 		this.CollisionDuration += Time.deltaTime;
-		bool flag = this.CollisionDuration >= this.TimeToGameOver;
-		if (flag)
+		if (this.CollisionDuration >= this.TimeToGameOver)
 		{
 			Application.LoadLevel(Application.loadedLevel);
 			this.IsGameOver = true;

@@ -18,8 +18,7 @@ public class CheckForGameOver2D : MonoBehaviour
 	public virtual void OnCollisionStay2D(Collision2D collision)
 	{
 		this.CollisionDuration += Time.deltaTime;
-		bool flag = this.CollisionDuration >= this.TimeToGameOver;
-		if (flag)
+		if (this.CollisionDuration >= this.TimeToGameOver)
 		{
 			float y = base.transform.position.y + 7f;
 			Vector3 position = base.transform.position;

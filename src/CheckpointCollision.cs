@@ -6,11 +6,9 @@ public class CheckpointCollision : MonoBehaviour
 	// Token: 0x06000035 RID: 53 RVA: 0x00002F84 File Offset: 0x00001184
 	private void OnTriggerEnter2D(Collider2D other)
 	{
-		bool flag = other.gameObject.tag == "Checkpoint";
-		if (flag)
+		if (other.gameObject.tag == "Checkpoint")
 		{
-			bool flag2 = this.GetComponent<Rigidbody2D>().velocity.x > 0f;
-			if (flag2)
+			if (this.GetComponent<Rigidbody2D>().velocity.x > 0f)
 			{
 				this.speed = 1;
 			}

@@ -8,42 +8,25 @@ public class CoinPickUpScript : MonoBehaviour
 	private void OnTriggerEnter2D(Collider2D other)
 	{
 		string tag = other.tag;
-		bool flag = tag == "Coin50";
-		if (flag)
+		if (tag == "Coin50")
 		{
 			this.AddAndDestroy(other, 50);
 		}
-		else
+		else if (tag == "Coin100")
 		{
-			bool flag2 = tag == "Coin100";
-			if (flag2)
-			{
-				this.AddAndDestroy(other, 100);
-			}
-			else
-			{
-				bool flag3 = tag == "Coin200";
-				if (flag3)
-				{
-					this.AddAndDestroy(other, 200);
-				}
-				else
-				{
-					bool flag4 = tag == "Coin500";
-					if (flag4)
-					{
-						this.AddAndDestroy(other, 500);
-					}
-					else
-					{
-						bool flag5 = tag == "SneakyCoin";
-						if (flag5)
-						{
-							this.AddAndDestroy(other, 1000000);
-						}
-					}
-				}
-			}
+			this.AddAndDestroy(other, 100);
+		}
+		else if (tag == "Coin200")
+		{
+			this.AddAndDestroy(other, 200);
+		}
+		else if (tag == "Coin500")
+		{
+			this.AddAndDestroy(other, 500);
+		}
+		else if (tag == "SneakyCoin")
+		{
+			this.AddAndDestroy(other, 1000000);
 		}
 	}
 

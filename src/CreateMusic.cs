@@ -9,8 +9,7 @@ public class CreateMusic : MonoBehaviour
 	{
 		this.music = GameObject.Find("BackgroundMusic");
 		this.musicClone = GameObject.Find("BackgroundMusic(Clone)");
-		bool flag = this.music == null && this.musicClone == null;
-		if (flag)
+		if (this.music == null && this.musicClone == null)
 		{
 			UnityEngine.Object.Instantiate<GameObject>(this.newMusic, new Vector3(0f, 0f, 0f), Quaternion.identity);
 		}

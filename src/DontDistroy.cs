@@ -7,8 +7,7 @@ public class DontDistroy : MonoBehaviour
 	// Token: 0x0600003E RID: 62 RVA: 0x000031C0 File Offset: 0x000013C0
 	private void Awake()
 	{
-		bool flag = !this.Destroy;
-		if (flag)
+		if (!this.Destroy)
 		{
 			UnityEngine.Object.DontDestroyOnLoad(base.transform.gameObject);
 		}

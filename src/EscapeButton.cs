@@ -6,11 +6,9 @@ public class EscapeButton : MonoBehaviour
 	// Token: 0x06000044 RID: 68 RVA: 0x000032A0 File Offset: 0x000014A0
 	private void Update()
 	{
-		bool key = Input.GetKey(KeyCode.Escape);
-		if (key)
+		if (Input.GetKey(KeyCode.Escape))
 		{
-			bool flag = this.levelName == "0";
-			if (flag)
+			if (this.levelName == "0")
 			{
 				Application.Quit();
 				Application.LoadLevel(this.levelName);

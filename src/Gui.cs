@@ -20,8 +20,7 @@ public class Gui : MonoBehaviour
 	// Token: 0x0600007C RID: 124 RVA: 0x00005218 File Offset: 0x00003418
 	public virtual void OnGUI()
 	{
-		bool guiEnabled = this.GuiEnabled;
-		if (guiEnabled)
+		if (this.GuiEnabled)
 		{
 			GUI.Box(new Rect(40f, 40f, 160f, 60f), "Statistics");
 			GUI.Label(new Rect(50f, 60f, (float)Screen.width, (float)Screen.height), "Current speed: " + Move.CurrentSpeed.ToString() + " Km/h");
@@ -32,42 +31,34 @@ public class Gui : MonoBehaviour
 			GUI.Label(new Rect(50f, (float)(Screen.height - 55), (float)Screen.width, (float)Screen.height), "'R' - Reload level");
 			GUI.Label(new Rect(50f, (float)(Screen.height - 40), (float)Screen.width, (float)Screen.height), "'Z' - Flip the car");
 		}
-		bool touchButtonsEnabledLocal = this.TouchButtonsEnabledLocal;
-		if (touchButtonsEnabledLocal)
+		if (this.TouchButtonsEnabledLocal)
 		{
-			bool flag = !this.LeftBtnTexture || !this.RightBtnTexture || !this.HandbrakeBtnTexture || !this.FlipBtnTexture || !this.ResetBtnTexture;
-			if (flag)
+			if (!this.LeftBtnTexture || !this.RightBtnTexture || !this.HandbrakeBtnTexture || !this.FlipBtnTexture || !this.ResetBtnTexture)
 			{
 				Debug.LogError("Please assign all button textures in the inspector!");
 				return;
 			}
-			bool flag2 = GUI.RepeatButton(new Rect((float)(Screen.width - 230), (float)(Screen.height - 150), 80f, 80f), this.LeftBtnTexture, this.TransparentStyle);
-			if (flag2)
+			if (GUI.RepeatButton(new Rect((float)(Screen.width - 230), (float)(Screen.height - 150), 80f, 80f), this.LeftBtnTexture, this.TransparentStyle))
 			{
 				Move.axisH = -1f;
 				Move.CarMoveLeft = true;
 				Move.CarMoveRight = false;
 				GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 150), 80f, 80f), this.RightBtnTexture, this.TransparentStyle);
 			}
+			else if (GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 150), 80f, 80f), this.RightBtnTexture, this.TransparentStyle))
+			{
+				Move.axisH = 1f;
+				Move.CarMoveRight = true;
+				Move.CarMoveLeft = false;
+				GUI.RepeatButton(new Rect((float)(Screen.width - 230), (float)(Screen.height - 150), 80f, 80f), this.LeftBtnTexture, this.TransparentStyle);
+			}
 			else
 			{
-				bool flag3 = GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 150), 80f, 80f), this.RightBtnTexture, this.TransparentStyle);
-				if (flag3)
-				{
-					Move.axisH = 1f;
-					Move.CarMoveRight = true;
-					Move.CarMoveLeft = false;
-					GUI.RepeatButton(new Rect((float)(Screen.width - 230), (float)(Screen.height - 150), 80f, 80f), this.LeftBtnTexture, this.TransparentStyle);
-				}
-				else
-				{
-					Move.axisH = 0f;
-					Move.CarMoveLeft = false;
-					Move.CarMoveRight = false;
-				}
+				Move.axisH = 0f;
+				Move.CarMoveLeft = false;
+				Move.CarMoveRight = false;
 			}
-			bool flag4 = GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 250), 80f, 80f), this.HandbrakeBtnTexture, this.TransparentStyle);
-			if (flag4)
+			if (GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 250), 80f, 80f), this.HandbrakeBtnTexture, this.TransparentStyle))
 			{
 				Move.CarHandbrake = true;
 			}
@@ -75,8 +66,7 @@ public class Gui : MonoBehaviour
 			{
 				Move.CarHandbrake = false;
 			}
-			bool flag5 = GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 350), 80f, 80f), this.FlipBtnTexture, this.TransparentStyle);
-			if (flag5)
+			if (GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 350), 80f, 80f), this.FlipBtnTexture, this.TransparentStyle))
 			{
 				Move.CarFlip = true;
 			}
@@ -84,19 +74,16 @@ public class Gui : MonoBehaviour
 			{
 				Move.CarFlip = false;
 			}
-			bool flag6 = GUI.RepeatButton(new Rect((float)(Screen.width - 230), (float)(Screen.height - 350), 80f, 80f), this.ResetBtnTexture, this.TransparentStyle);
-			if (flag6)
+			if (GUI.RepeatButton(new Rect((float)(Screen.width - 230), (float)(Screen.height - 350), 80f, 80f), this.ResetBtnTexture, this.TransparentStyle))
 			{
 				Application.LoadLevel(Application.loadedLevel);
 			}
 		}
-		bool flag7 = GUI.Button(new Rect((float)(Screen.width - 230), (float)(Screen.height - 60), 90f, 30f), "Touch btn on");
-		if (flag7)
+		if (GUI.Button(new Rect((float)(Screen.width - 230), (float)(Screen.height - 60), 90f, 30f), "Touch btn on"))
 		{
 			this.TouchButtonsEnabledLocal = true;
 		}
-		bool flag8 = GUI.Button(new Rect((float)(Screen.width - 130), (float)(Screen.height - 60), 90f, 30f), "Touch btn off");
-		if (flag8)
+		if (GUI.Button(new Rect((float)(Screen.width - 130), (float)(Screen.height - 60), 90f, 30f), "Touch btn off"))
 		{
 			this.TouchButtonsEnabledLocal = false;
 		}

@@ -6,8 +6,7 @@ public class LeftButtonScript : MonoBehaviour
 	// Token: 0x06000084 RID: 132 RVA: 0x00005730 File Offset: 0x00003930
 	private void OnPress(bool isDown)
 	{
-		bool flag = isDown;
-		if (flag)
+		if (isDown)
 		{
 			this.Blocker.SetActive(true);
 		}
@@ -15,8 +14,7 @@ public class LeftButtonScript : MonoBehaviour
 		{
 			this.Blocker.SetActive(false);
 		}
-		bool flag2 = this.Car == null;
-		if (flag2)
+		if (this.Car == null)
 		{
 			this.Car = GameObject.FindGameObjectWithTag("MoveScriptGameObject");
 		}

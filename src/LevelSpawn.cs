@@ -18,8 +18,7 @@ public class LevelSpawn : MonoBehaviour
 	// Token: 0x060000A4 RID: 164 RVA: 0x00006E2C File Offset: 0x0000502C
 	private void NextLevel()
 	{
-		bool flag = ButtonsController.levelNumber <= 10;
-		if (flag)
+		if (ButtonsController.levelNumber <= 10)
 		{
 			UnityEngine.Object.Instantiate<GameObject>(this.level[ButtonsController.levelNumber - 1], new Vector3(0f, 0f, 0f), Quaternion.identity);
 		}
@@ -33,8 +32,7 @@ public class LevelSpawn : MonoBehaviour
 	// Token: 0x060000A5 RID: 165 RVA: 0x00006ECC File Offset: 0x000050CC
 	private void DestroyMusic()
 	{
-		bool flag = this.music != null;
-		if (flag)
+		if (this.music != null)
 		{
 			UnityEngine.Object.Destroy(this.music);
 		}

@@ -8,8 +8,7 @@ public class LockLevel : MonoBehaviour
 	{
 		for (int i = 1; i <= LockLevel.levels; i++)
 		{
-			bool flag = !PlayerPrefs.HasKey("IceAgeLevel" + i.ToString());
-			if (flag)
+			if (!PlayerPrefs.HasKey("IceAgeLevel" + i.ToString()))
 			{
 				PlayerPrefs.SetInt("IceAgeLevel" + i.ToString(), 0);
 			}

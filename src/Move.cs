@@ -50,8 +50,7 @@ public class Move : MonoBehaviour
 		this.CalculateVelocity();
 		this.GetUserInput();
 		this.GetCurrentspeed();
-		bool userControlled = this.UserControlled;
-		if (userControlled)
+		if (this.UserControlled)
 		{
 			int i = 0;
 			int num = this.Wheels.Length - 1;
@@ -71,23 +70,18 @@ public class Move : MonoBehaviour
 	// Token: 0x060000CF RID: 207 RVA: 0x0000779C File Offset: 0x0000599C
 	public virtual float InputGetAxis(string axis)
 	{
-		bool flag = Mathf.Abs(Input.GetAxis(axis)) > 0.005f;
 		float result;
-		if (flag)
+		if (Mathf.Abs(Input.GetAxis(axis)) > 0.005f)
 		{
 			result = Input.GetAxis(axis);
 		}
+		else if (axis == "Horizontal")
+		{
+			result = Move.axisH;
+		}
 		else
 		{
-			bool flag2 = axis == "Horizontal";
-			if (flag2)
-			{
-				result = Move.axisH;
-			}
-			else
-			{
-				result = Move.axisV;
-			}
+			result = Move.axisV;
 		}
 		return result;
 	}
@@ -95,36 +89,29 @@ public class Move : MonoBehaviour
 	// Token: 0x060000D0 RID: 208 RVA: 0x0000780C File Offset: 0x00005A0C
 	public virtual void CalculateVelocity()
 	{
-		bool touchButtonsEnabledGlobal = Gui.TouchButtonsEnabledGlobal;
-		if (touchButtonsEnabledGlobal)
+		if (Gui.TouchButtonsEnabledGlobal)
 		{
 			this.CurrentVelocity = this.Acceleration * this.InputGetAxis("Horizontal") * Time.deltaTime * 10f;
 			this.Velocity = Mathf.Clamp(this.CurrentVelocity, (float)(-(float)this.MaxSpeed), (float)this.MaxSpeed);
 		}
-		bool flag = !Gui.TouchButtonsEnabledGlobal;
-		if (flag)
+		if (!Gui.TouchButtonsEnabledGlobal)
 		{
 			this.CurrentVelocity = this.Acceleration * Input.GetAxis("Horizontal") * Time.deltaTime * 10f;
 			this.Velocity = Mathf.Clamp(this.CurrentVelocity, (float)(-(float)this.MaxSpeed), (float)this.MaxSpeed);
-			bool flag2 = Input.GetAxis("Horizontal") < 0f;
-			if (flag2)
+			if (Input.GetAxis("Horizontal") < 0f)
 			{
 				Move.CarMoveLeft = true;
 				Move.CarMoveRight = false;
 			}
+			else if (Input.GetAxis("Horizontal") > 0f)
+			{
+				Move.CarMoveLeft = false;
+				Move.CarMoveRight = true;
+			}
 			else
 			{
-				bool flag3 = Input.GetAxis("Horizontal") > 0f;
-				if (flag3)
-				{
-					Move.CarMoveLeft = false;
-					Move.CarMoveRight = true;
-				}
-				else
-				{
-					Move.CarMoveLeft = false;
-					Move.CarMoveRight = false;
-				}
+				Move.CarMoveLeft = false;
+				Move.CarMoveRight = false;
 			}
 		}
 	}
@@ -132,10 +119,9 @@ public class Move : MonoBehaviour
 	// Token: 0x060000D1 RID: 209 RVA: 0x00007954 File Offset: 0x00005B54
 	public virtual void GetUserInput()
 	{
-		bool flag = Input.GetKey(KeyCode.Space) || Move.CarHandbrake;
 		int i;
 		int num;
-		if (flag)
+		if (Input.GetKey(KeyCode.Space) || Move.CarHandbrake)
 		{
 			i = 0;
 			num = this.Wheels.Length - 1;
@@ -156,13 +142,11 @@ public class Move : MonoBehaviour
 				i++;
 			}
 		}
-		bool flag2 = Input.GetKey(KeyCode.R);
-		if (flag2)
+		if (Input.GetKey(KeyCode.R))
 		{
 			Application.LoadLevel(Application.loadedLevel);
 		}
-		bool flag3 = Input.GetKey(KeyCode.Z) || Move.CarFlip;
-		if (flag3)
+		if (Input.GetKey(KeyCode.Z) || Move.CarFlip)
 		{
 			this.FlipCar();
 		}

@@ -49,16 +49,14 @@ public class Move2D : MonoBehaviour
 	// Token: 0x0600010C RID: 268 RVA: 0x00008A84 File Offset: 0x00006C84
 	public virtual void FixedUpdate()
 	{
-		bool flag = (!Move2D.CarMoveLeft && !Move2D.CarMoveRight) || (Move2D.CarMoveLeft && Move2D.CarMoveRight);
-		if (flag)
+		if ((!Move2D.CarMoveLeft && !Move2D.CarMoveRight) || (Move2D.CarMoveLeft && Move2D.CarMoveRight))
 		{
 			Move2D.axisH = 0f;
 		}
 		this.CalculateVelocity();
 		this.GetUserInput();
 		this.GetCurrentspeed();
-		bool userControlled = this.UserControlled;
-		if (userControlled)
+		if (this.UserControlled)
 		{
 			int i = 0;
 			int num = this.Wheels.Length - 1;
@@ -68,8 +66,7 @@ public class Move2D : MonoBehaviour
 				i++;
 			}
 		}
-		bool flag2 = this.liftOff;
-		if (flag2)
+		if (this.liftOff)
 		{
 			this.CarBody.GetComponent<Rigidbody2D>().AddTorque(this.InputGetAxis("Horizontal") * this.rotationForce);
 		}
@@ -85,23 +82,18 @@ public class Move2D : MonoBehaviour
 	// Token: 0x0600010E RID: 270 RVA: 0x00008BAC File Offset: 0x00006DAC
 	public virtual float InputGetAxis(string axis)
 	{
-		bool flag = Mathf.Abs(Input.GetAxis(axis)) > 0.005f;
 		float result;
-		if (flag)
+		if (Mathf.Abs(Input.GetAxis(axis)) > 0.005f)
 		{
 			result = Input.GetAxis(axis);
 		}
+		else if (axis == "Horizontal")
+		{
+			result = Move2D.axisH;
+		}
 		else
 		{
-			bool flag2 = axis == "Horizontal";
-			if (flag2)
-			{
-				result = Move2D.axisH;
-			}
-			else
-			{
-				result = Move2D.axisV;
-			}
+			result = Move2D.axisV;
 		}
 		return result;
 	}
@@ -109,11 +101,9 @@ public class Move2D : MonoBehaviour
 	// Token: 0x0600010F RID: 271 RVA: 0x00008C1C File Offset: 0x00006E1C
 	public virtual void CalculateVelocity()
 	{
-		bool touchButtonsEnabledGlobal = Gui2D.TouchButtonsEnabledGlobal;
-		if (touchButtonsEnabledGlobal)
+		if (Gui2D.TouchButtonsEnabledGlobal)
 		{
-			bool flag = (this.CarBody.GetComponent<Rigidbody2D>().velocity.x > 0f && this.InputGetAxis("Horizontal") < 0f) || (this.CarBody.GetComponent<Rigidbody2D>().velocity.x < 0f && this.InputGetAxis("Horizontal") > 0f);
-			if (flag)
+			if ((this.CarBody.GetComponent<Rigidbody2D>().velocity.x > 0f && this.InputGetAxis("Horizontal") < 0f) || (this.CarBody.GetComponent<Rigidbody2D>().velocity.x < 0f && this.InputGetAxis("Horizontal") > 0f))
 			{
 				int i = 0;
 				int num = this.Wheels.Length - 1;
@@ -132,8 +122,7 @@ public class Move2D : MonoBehaviour
 					this.Wheels[j].GetComponent<Rigidbody2D>().fixedAngle = false;
 					j++;
 				}
-				bool flag2 = Move2D.CurrentSpeed > this.MaxSpeed;
-				if (flag2)
+				if (Move2D.CurrentSpeed > this.MaxSpeed)
 				{
 					this.Velocity = 0f;
 				}
@@ -195,20 +184,15 @@ public class Move2D : MonoBehaviour
 	// Token: 0x06000117 RID: 279 RVA: 0x00008E94 File Offset: 0x00007094
 	public virtual void Boost(bool activation)
 	{
-		bool flag = activation;
-		if (flag)
+		if (activation)
 		{
 			this.MaxSpeed *= this.SpeedBoostMul;
 			this.Acceleration *= (float)this.AccelerationBoostMul;
 		}
-		else
+		else if (!activation)
 		{
-			bool flag2 = !activation;
-			if (flag2)
-			{
-				this.MaxSpeed /= this.SpeedBoostMul;
-				this.Acceleration /= (float)this.AccelerationBoostMul;
-			}
+			this.MaxSpeed /= this.SpeedBoostMul;
+			this.Acceleration /= (float)this.AccelerationBoostMul;
 		}
 	}
 

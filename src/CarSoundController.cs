@@ -20,7 +20,7 @@ public class CarSoundController : MonoBehaviour
 	// Token: 0x06000007 RID: 7 RVA: 0x00002070 File Offset: 0x00000270
 	public virtual void Start()
 	{
-		this.GetComponent<AudioSource>().pitch = (float)this.StartingPitch;
+		this.GetComponent<AudioSource>().pitch = this.StartingPitch;
 		this.GetComponent<AudioSource>().volume = 1f;
 	}
 
@@ -41,7 +41,7 @@ public class CarSoundController : MonoBehaviour
 				this.GetComponent<AudioSource>().pitch = this.GetComponent<AudioSource>().pitch + Time.deltaTime / this.TimeToIncrease;
 			}
 		}
-		else if (this.GetComponent<AudioSource>().pitch > (float)this.StartingPitch)
+		else if (this.GetComponent<AudioSource>().pitch > this.StartingPitch)
 		{
 			this.GetComponent<AudioSource>().pitch = this.GetComponent<AudioSource>().pitch - Time.deltaTime / this.TimeToDecrease;
 		}

@@ -23,13 +23,13 @@ public class Gui : MonoBehaviour
 		if (this.GuiEnabled)
 		{
 			GUI.Box(new Rect(40f, 40f, 160f, 60f), "Statistics");
-			GUI.Label(new Rect(50f, 60f, (float)Screen.width, (float)Screen.height), "Current speed: " + Move.CurrentSpeed.ToString() + " Km/h");
-			GUI.Box(new Rect(40f, (float)(Screen.height - 130), 250f, 120f), "Steering");
-			GUI.Label(new Rect(50f, (float)(Screen.height - 100), (float)Screen.width, (float)Screen.height), "'A' or 'Left arrow' - Move back/brake");
-			GUI.Label(new Rect(50f, (float)(Screen.height - 85), (float)Screen.width, (float)Screen.height), "'D' or 'Right arrow' - Move forward/gas");
-			GUI.Label(new Rect(50f, (float)(Screen.height - 70), (float)Screen.width, (float)Screen.height), "'Space' - Handbrake");
-			GUI.Label(new Rect(50f, (float)(Screen.height - 55), (float)Screen.width, (float)Screen.height), "'R' - Reload level");
-			GUI.Label(new Rect(50f, (float)(Screen.height - 40), (float)Screen.width, (float)Screen.height), "'Z' - Flip the car");
+			GUI.Label(new Rect(50f, 60f, Screen.width, Screen.height), "Current speed: " + Move.CurrentSpeed.ToString() + " Km/h");
+			GUI.Box(new Rect(40f, Screen.height - 130, 250f, 120f), "Steering");
+			GUI.Label(new Rect(50f, Screen.height - 100, Screen.width, Screen.height), "'A' or 'Left arrow' - Move back/brake");
+			GUI.Label(new Rect(50f, Screen.height - 85, Screen.width, Screen.height), "'D' or 'Right arrow' - Move forward/gas");
+			GUI.Label(new Rect(50f, Screen.height - 70, Screen.width, Screen.height), "'Space' - Handbrake");
+			GUI.Label(new Rect(50f, Screen.height - 55, Screen.width, Screen.height), "'R' - Reload level");
+			GUI.Label(new Rect(50f, Screen.height - 40, Screen.width, Screen.height), "'Z' - Flip the car");
 		}
 		if (this.TouchButtonsEnabledLocal)
 		{
@@ -38,19 +38,19 @@ public class Gui : MonoBehaviour
 				Debug.LogError("Please assign all button textures in the inspector!");
 				return;
 			}
-			if (GUI.RepeatButton(new Rect((float)(Screen.width - 230), (float)(Screen.height - 150), 80f, 80f), this.LeftBtnTexture, this.TransparentStyle))
+			if (GUI.RepeatButton(new Rect(Screen.width - 230, Screen.height - 150, 80f, 80f), this.LeftBtnTexture, this.TransparentStyle))
 			{
 				Move.axisH = -1f;
 				Move.CarMoveLeft = true;
 				Move.CarMoveRight = false;
-				GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 150), 80f, 80f), this.RightBtnTexture, this.TransparentStyle);
+				GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 150, 80f, 80f), this.RightBtnTexture, this.TransparentStyle);
 			}
-			else if (GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 150), 80f, 80f), this.RightBtnTexture, this.TransparentStyle))
+			else if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 150, 80f, 80f), this.RightBtnTexture, this.TransparentStyle))
 			{
 				Move.axisH = 1f;
 				Move.CarMoveRight = true;
 				Move.CarMoveLeft = false;
-				GUI.RepeatButton(new Rect((float)(Screen.width - 230), (float)(Screen.height - 150), 80f, 80f), this.LeftBtnTexture, this.TransparentStyle);
+				GUI.RepeatButton(new Rect(Screen.width - 230, Screen.height - 150, 80f, 80f), this.LeftBtnTexture, this.TransparentStyle);
 			}
 			else
 			{
@@ -58,7 +58,7 @@ public class Gui : MonoBehaviour
 				Move.CarMoveLeft = false;
 				Move.CarMoveRight = false;
 			}
-			if (GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 250), 80f, 80f), this.HandbrakeBtnTexture, this.TransparentStyle))
+			if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 250, 80f, 80f), this.HandbrakeBtnTexture, this.TransparentStyle))
 			{
 				Move.CarHandbrake = true;
 			}
@@ -66,7 +66,7 @@ public class Gui : MonoBehaviour
 			{
 				Move.CarHandbrake = false;
 			}
-			if (GUI.RepeatButton(new Rect((float)(Screen.width - 120), (float)(Screen.height - 350), 80f, 80f), this.FlipBtnTexture, this.TransparentStyle))
+			if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 350, 80f, 80f), this.FlipBtnTexture, this.TransparentStyle))
 			{
 				Move.CarFlip = true;
 			}
@@ -74,16 +74,16 @@ public class Gui : MonoBehaviour
 			{
 				Move.CarFlip = false;
 			}
-			if (GUI.RepeatButton(new Rect((float)(Screen.width - 230), (float)(Screen.height - 350), 80f, 80f), this.ResetBtnTexture, this.TransparentStyle))
+			if (GUI.RepeatButton(new Rect(Screen.width - 230, Screen.height - 350, 80f, 80f), this.ResetBtnTexture, this.TransparentStyle))
 			{
 				Application.LoadLevel(Application.loadedLevel);
 			}
 		}
-		if (GUI.Button(new Rect((float)(Screen.width - 230), (float)(Screen.height - 60), 90f, 30f), "Touch btn on"))
+		if (GUI.Button(new Rect(Screen.width - 230, Screen.height - 60, 90f, 30f), "Touch btn on"))
 		{
 			this.TouchButtonsEnabledLocal = true;
 		}
-		if (GUI.Button(new Rect((float)(Screen.width - 130), (float)(Screen.height - 60), 90f, 30f), "Touch btn off"))
+		if (GUI.Button(new Rect(Screen.width - 130, Screen.height - 60, 90f, 30f), "Touch btn off"))
 		{
 			this.TouchButtonsEnabledLocal = false;
 		}

@@ -92,12 +92,12 @@ public class Move : MonoBehaviour
 		if (Gui.TouchButtonsEnabledGlobal)
 		{
 			this.CurrentVelocity = this.Acceleration * this.InputGetAxis("Horizontal") * Time.deltaTime * 10f;
-			this.Velocity = Mathf.Clamp(this.CurrentVelocity, (float)(-(float)this.MaxSpeed), (float)this.MaxSpeed);
+			this.Velocity = Mathf.Clamp(this.CurrentVelocity, -this.MaxSpeed, this.MaxSpeed);
 		}
 		if (!Gui.TouchButtonsEnabledGlobal)
 		{
 			this.CurrentVelocity = this.Acceleration * Input.GetAxis("Horizontal") * Time.deltaTime * 10f;
-			this.Velocity = Mathf.Clamp(this.CurrentVelocity, (float)(-(float)this.MaxSpeed), (float)this.MaxSpeed);
+			this.Velocity = Mathf.Clamp(this.CurrentVelocity, -this.MaxSpeed, this.MaxSpeed);
 			if (Input.GetAxis("Horizontal") < 0f)
 			{
 				Move.CarMoveLeft = true;

@@ -129,7 +129,7 @@ public class Move2D : MonoBehaviour
 				else
 				{
 					this.CurrentVelocity = this.Acceleration * this.InputGetAxis("Horizontal") * Time.deltaTime * 10f;
-					this.Velocity = Mathf.Clamp(this.CurrentVelocity, (float)(-(float)this.MaxSpeed), (float)this.MaxSpeed);
+					this.Velocity = Mathf.Clamp(this.CurrentVelocity, -this.MaxSpeed, this.MaxSpeed);
 				}
 			}
 		}
@@ -187,12 +187,12 @@ public class Move2D : MonoBehaviour
 		if (activation)
 		{
 			this.MaxSpeed *= this.SpeedBoostMul;
-			this.Acceleration *= (float)this.AccelerationBoostMul;
+			this.Acceleration *= this.AccelerationBoostMul;
 		}
 		else if (!activation)
 		{
 			this.MaxSpeed /= this.SpeedBoostMul;
-			this.Acceleration /= (float)this.AccelerationBoostMul;
+			this.Acceleration /= this.AccelerationBoostMul;
 		}
 	}
 

@@ -11,8 +11,8 @@ public class TrackEndScript : MonoBehaviour
 	void Start (){
 
 		once = true;
-		winMenu = (GameObject)GameObject.Find("Win");
-		winSound = (GameObject)GameObject.Find("WinSound");
+		winMenu = GameObject.Find("Win");
+		winSound = GameObject.Find("WinSound");
 
 	}
 

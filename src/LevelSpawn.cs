@@ -18,7 +18,7 @@ public class LevelSpawn : MonoBehaviour
 	// Token: 0x060000A4 RID: 164 RVA: 0x00006E2C File Offset: 0x0000502C
 	private void NextLevel()
 	{
-		if (ButtonsController.levelNumber <= 10)
+		if (ButtonsController.levelNumber <= LockLevel.levels)
 		{
 			UnityEngine.Object.Instantiate<GameObject>(this.level[ButtonsController.levelNumber - 1], new Vector3(0f, 0f, 0f), Quaternion.identity);
 		}

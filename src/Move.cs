@@ -127,7 +127,7 @@ public class Move : MonoBehaviour
 			num = this.Wheels.Length - 1;
 			while (i <= num)
 			{
-				this.Wheels[i].GetComponent<Rigidbody>().GetComponent<Rigidbody>().freezeRotation = true;
+				this.Wheels[i].GetComponent<Rigidbody>().freezeRotation = true;
 				i++;
 			}
 		}
@@ -138,7 +138,7 @@ public class Move : MonoBehaviour
 			num = this.Wheels.Length - 1;
 			while (i <= num)
 			{
-				this.Wheels[i].GetComponent<Rigidbody>().GetComponent<Rigidbody>().freezeRotation = false;
+				this.Wheels[i].GetComponent<Rigidbody>().freezeRotation = false;
 				i++;
 			}
 		}

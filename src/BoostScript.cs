@@ -15,13 +15,13 @@ public class BoostScript : MonoBehaviour {
 			car.SendMessage ("Boost", true);
 			flames.gameObject.active=true;
 			NOS.Play();
-			StartCoroutine (Example());
+			StartCoroutine (EndBoost());
 			// Removing the pickup stops it from triggering the boost again.
 			Destroy(other.gameObject);
 		}
 	}
 
-	IEnumerator Example() 
+	IEnumerator EndBoost()
 	{
 		yield return new WaitForSeconds(boostDuration);
 		car.SendMessage ("Boost", false);

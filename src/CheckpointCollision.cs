@@ -10,16 +10,16 @@ public class CheckpointCollision : MonoBehaviour
 		{
 			if (this.GetComponent<Rigidbody2D>().velocity.x > 0f)
 			{
-				this.speed = 1;
+				this.direction = 1;
 			}
 			else
 			{
-				this.speed = -1;
+				this.direction = -1;
 			}
-			Debug.Log("Checkpoint " + this.speed.ToString());
+			Debug.Log("Checkpoint " + this.direction.ToString());
 		}
 	}
 
 	// Token: 0x04000037 RID: 55
-	private int speed;
+	private int direction;
 }

@@ -6,7 +6,7 @@ public class PlayerFind : MonoBehaviour {
 
 	public float multiplyerDistance;
 	public float multiplyerForward;
-	GameObject Obj; 
+	GameObject Player; 
 	float speed;
 	Vector3 OffSet;
 	public OffSetSettings offSetSettings;
@@ -18,15 +18,15 @@ public class PlayerFind : MonoBehaviour {
 
 	void Update () {
 
-		if (Obj == null)
+		if (Player == null)
 		{
-		Obj = GameObject.FindGameObjectWithTag("Player");
+		Player = GameObject.FindGameObjectWithTag("Player");
 		}
 	}
 
 	void LateUpdate (){
 
-		speed = Obj.GetComponent<Rigidbody2D>().velocity.x;
+		speed = Player.GetComponent<Rigidbody2D>().velocity.x;
 
 
 		if (speed > 0)
@@ -39,6 +39,6 @@ public class PlayerFind : MonoBehaviour {
 			OffSet = new Vector3(offSetSettings.x, offSetSettings.y, 0);
 		}
 
-		GetComponent<Transform> ().position = Obj.transform.position - transform.forward * distance + OffSet;
+		GetComponent<Transform> ().position = Player.transform.position - transform.forward * distance + OffSet;
 		}
 }

@@ -37,14 +37,14 @@ public class TrackEndScript : MonoBehaviour
 			tween.PlayForward();
 			winSound.GetComponent<AudioSource>().Play();
 			Debug.Log ("Finish.");
-			StartCoroutine(Example());
+			StartCoroutine(FreezeTime());
 
 
 		}
 	}
 	
 
-	IEnumerator Example() {
+	IEnumerator FreezeTime() {
 		yield return new WaitForSeconds(2);
 		Time.timeScale = 0;
 	}

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 public class UnlockLevel : MonoBehaviour {
-	GameObject gb;
-	GameObject compl;
+	GameObject lockedMark;
+	GameObject unlockedMark;
 
 	// Update is called once per frame
 	void Update (){
@@ -12,13 +12,13 @@ public class UnlockLevel : MonoBehaviour {
 	void UnlockLevels(){
 		for (int i = 1; i <= LockLevel.levels; i++){
 			if (PlayerPrefs.GetInt("IceAgeLevel" + i.ToString()) >= 1) {
-				gb = GameObject.Find("Locked"  + i.ToString());
-				Destroy(gb);
+				lockedMark = GameObject.Find("Locked"  + i.ToString());
+				Destroy(lockedMark);
 			}
 
 			if (PlayerPrefs.GetInt("IceAgeLevel" + i.ToString()) == 2) {
-				compl = GameObject.Find ("Unlocked" + i.ToString());
-				Destroy(compl);
+				unlockedMark = GameObject.Find ("Unlocked" + i.ToString());
+				Destroy(unlockedMark);
 			}
 		}
 	}
